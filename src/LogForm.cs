@@ -33,6 +33,7 @@ namespace 视频转换
 
         public void ClearInfo(){
             info_textBox.Text = "";
+            stashInfo = "";
             scrollToBottom = true;
         }
 
